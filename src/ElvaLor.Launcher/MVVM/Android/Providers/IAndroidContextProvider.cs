@@ -1,0 +1,11 @@
+using Android.Content;
+
+namespace ElvaLor.Client.Launcher.Droid.Providers
+{
+    public interface IAndroidContextProvider
+    {
+        Context GetApplicationContext();
+        T GetCurrentActivity<T>()
+            where T : global::Android.App.Activity;
+    }
+}
