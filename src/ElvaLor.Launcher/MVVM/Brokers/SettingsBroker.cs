@@ -49,7 +49,7 @@ namespace ElvaLor.Client.Launcher.Droid.Brokers
             var intent = new Intent(global::Android.Provider.Settings.ActionApplicationDetailsSettings);
 
             intent.AddCategory(Intent.CategoryDefault);
-            intent.SetData(global::Android.Net.Uri.Parse($"package:{global::Xamarin.Essentials.AppInfo.PackageName}"));
+            intent.SetData(global::Android.Net.Uri.Parse($"package:{(global::Xamarin.Essentials.AppInfo.PackageName)}"));
             intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.NoHistory);
 
             context.StartActivity(intent);

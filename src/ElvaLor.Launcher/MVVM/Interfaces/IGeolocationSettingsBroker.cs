@@ -1,0 +1,7 @@
+namespace ElvaLor.Client.Interfaces
+{
+    public interface IGeolocationSettingsBroker
+    {
+        bool IsLocationServiceEnabled();
+    }
+}
