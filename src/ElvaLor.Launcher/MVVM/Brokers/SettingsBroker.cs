@@ -1,7 +1,10 @@
+using Android.App;
 using Android.Content;
+using Android.Provider;
 using ElvaLor.Client.Brokers;
 using ElvaLor.Client.Interfaces;
 using ElvaLor.Client.Launcher.Droid.Providers;
+using Xamarin.Essentials;
 
 namespace ElvaLor.Client.Launcher.Droid.Brokers
 {
@@ -22,8 +25,8 @@ namespace ElvaLor.Client.Launcher.Droid.Brokers
         {
             try
             {
-                var context = androidContextProvider.GetCurrentActivity<global::Android.App.Activity>();
-                var intent = new Intent(global::Android.Provider.Settings.ActionLocationSourceSettings);
+                var context = androidContextProvider.GetCurrentActivity<Activity>();
+                var intent = new Intent(Settings.ActionLocationSourceSettings);
 
                 context.StartActivity(intent);
 
@@ -37,19 +40,19 @@ namespace ElvaLor.Client.Launcher.Droid.Brokers
 
         public override void OpenDeviceSettings()
         {
-            var context = androidContextProvider.GetCurrentActivity<global::Android.App.Activity>();
-            var intent = new Intent(global::Android.Provider.Settings.ActionSettings);
+            var context = androidContextProvider.GetCurrentActivity<Activity>();
+            var intent = new Intent(Settings.ActionSettings);
 
             context.StartActivity(intent);
         }
 
         public override void OpenAppSettings()
         {
-            var context = androidContextProvider.GetCurrentActivity<global::Android.App.Activity>();
-            var intent = new Intent(global::Android.Provider.Settings.ActionApplicationDetailsSettings);
+            var context = androidContextProvider.GetCurrentActivity<Activity>();
+            var intent = new Intent(Settings.ActionApplicationDetailsSettings);
 
             intent.AddCategory(Intent.CategoryDefault);
-            intent.SetData(global::Android.Net.Uri.Parse($"package:{(global::Xamarin.Essentials.AppInfo.PackageName)}"));
+            intent.SetData(Android.Net.Uri.Parse($"package:{AppInfo.PackageName}"));
             intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.NoHistory);
 
             context.StartActivity(intent);
