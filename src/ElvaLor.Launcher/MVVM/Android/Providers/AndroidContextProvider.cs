@@ -1,12 +1,14 @@
+using Android.App;
+using Android.Content;
 using Xamarin.Essentials;
 
 namespace ElvaLor.Client.Launcher.Droid.Providers
 {
     public class AndroidContextProvider : IAndroidContextProvider
     {
-        public Android.Content.Context GetApplicationContext() => Platform.AppContext;
+        public Context GetApplicationContext() => Platform.AppContext;
 
         public T GetCurrentActivity<T>()
-            where T : global::Android.App.Activity => (T)Platform.CurrentActivity;
+            where T : Activity => (T)Platform.CurrentActivity;
     }
 }

@@ -1,3 +1,4 @@
+using Android.App;
 using Android.Content;
 
 namespace ElvaLor.Client.Launcher.Droid.Providers
@@ -6,6 +7,6 @@ namespace ElvaLor.Client.Launcher.Droid.Providers
     {
         Context GetApplicationContext();
         T GetCurrentActivity<T>()
-            where T : global::Android.App.Activity;
+            where T : Activity;
     }
 }
